@@ -1,0 +1,36 @@
+// Stand-in for the CollectionPager control: the page of DataSource that ?Page= names, ten rows
+// a page, and a link to each page.
+using System.Data;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace SiteUtils
+{
+    public class CollectionPager : Control
+    {
+        public DataView DataSource { get; set; }
+        public Control BindToControl { get; set; }
+
+        public PagedDataSource DataSourcePaged
+        {
+            get
+            {
+                int sayfa;
+                int.TryParse(Page.Request.QueryString["Page"], out sayfa);
+                PagedDataSource sayfali = new PagedDataSource();
+                sayfali.DataSource = DataSource;
+                sayfali.AllowPaging = true;
+                sayfali.PageSize = 10;
+                sayfali.CurrentPageIndex = sayfa > 1 ? sayfa - 1 : 0;
+                return sayfali;
+            }
+        }
+        protected override void Render(HtmlTextWriter yazici)
+        {
+            for (int i = 1; i <= DataSourcePaged.PageCount; i++)
+            {
+                yazici.Write("<a href=\"?Page={0}\">{0}</a> ", i);
+            }
+        }
+    }
+}
