@@ -47,7 +47,7 @@ public partial class Default2 : System.Web.UI.Page
                 }
                 okuyucu2.Close();
                 mesajgonder.Close();
-                Response.Redirect("default.aspx");
+                Response.Redirect("Default.aspx");
             }
             else
             {
