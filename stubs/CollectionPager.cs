@@ -27,7 +27,7 @@ namespace SiteUtils
         }
         protected override void Render(HtmlTextWriter yazici)
         {
-            for (int i = 1; i <= DataSourcePaged.PageCount; i++)
+            for (int i = 1, son = DataSourcePaged.PageCount; i <= son; i++)
             {
                 yazici.Write("<a href=\"?Page={0}\">{0}</a> ", i);
             }
