@@ -32,6 +32,8 @@ public partial class Default2 : System.Web.UI.Page
             OleDbDataReader soqu = sorgu2.ExecuteReader();
             if (soqu.Read())
             {
+                soqu.Close();
+                baglanti.Close();
                 OleDbConnection mesajgonder = new OleDbConnection();
                 mesajgonder.ConnectionString = "Provider=Microsoft.Jet.OleDb.4.0; Data Source=" + Server.MapPath("~/veriler/veritabani.mdb;");
                 mesajgonder.Open();
@@ -51,6 +53,8 @@ public partial class Default2 : System.Web.UI.Page
             }
             else
             {
+                soqu.Close();
+                baglanti.Close();
                 if (txtAdGir.Text == "")
                 {
                     txtuyari.Text = "Kullanıcı Adı Alanı Boş Bırakılamaz.";

@@ -14,10 +14,10 @@ namespace System.Data.OleDb
         {
             ConnectionString = baglantiCumlesi;
         }
-        // Like Jet, opens no missing file; WAL lets one connection write while another reads.
+        // Like Jet, opens no missing file.
         public string ConnectionString
         {
-            set { baglanti = new SqliteConnection(value.Substring(value.IndexOf("Data Source=")).Split(';')[0] + ";FailIfMissing=True;Journal Mode=WAL"); }
+            set { baglanti = new SqliteConnection(value.Substring(value.IndexOf("Data Source=")).Split(';')[0] + ";FailIfMissing=True"); }
         }
         public void Open()
         {
