@@ -28,7 +28,7 @@ public partial class Default2 : System.Web.UI.Page
             baglanti.Open();
             OleDbCommand sorgu2 = new OleDbCommand("SELECT * From kullanicilar WHERE KULLANICIADI = ? AND KULLANICIPAROLA = ?", baglanti);
             sorgu2.Parameters.AddWithValue("@KULLANICIADI", txtAdGir.Text);
-            sorgu2.Parameters.AddWithValue("@KULLANICIPAROLA", txtParolaGir.Text);
+            sorgu2.Parameters.AddWithValue("@KULLANICIPAROLA", Convert.ToBase64String(SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(txtParolaGir.Text))));
             OleDbDataReader soqu = sorgu2.ExecuteReader();
             if (soqu.Read())
             {

@@ -27,7 +27,7 @@ public partial class yonetici : System.Web.UI.Page
         komut.Connection = baglanti;
         komut.CommandText = "INSERT INTO kullanicilar(KULLANICIADI,KULLANICIPAROLA) values(?,?)";
         komut.Parameters.AddWithValue("@KULLANICIADI", txteklekullanici.Text);
-        komut.Parameters.AddWithValue("@KULLANICIPAROLA", txtekleparola.Text);
+        komut.Parameters.AddWithValue("@KULLANICIPAROLA", Convert.ToBase64String(SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(txtekleparola.Text))));
         OleDbDataReader oku;
         oku = komut.ExecuteReader();
         oku.Read();

@@ -1,5 +1,4 @@
-// Stand-in for the CollectionPager control: the page of DataSource that ?Page= names, ten rows
-// a page, and a link to each page.
+// Stand-in for the CollectionPager control: ten rows a page, ?Page= picks one, a link to each.
 using System.Data;
 using System.Web.UI;
 using System.Web.UI.WebControls;

@@ -27,7 +27,6 @@ public class Isler(Site site) : IClassFixture<Site>
 {
     HttpClient web = site.Web;
 
-    // Posts a page back as a browser does; gives where it redirects, else the page.
     async Task<string> Gonder(string sayfa, string html, params string[] alanlar)
     {
         html ??= await web.GetStringAsync(sayfa);
