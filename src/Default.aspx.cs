@@ -23,11 +23,7 @@ public partial class _Default : System.Web.UI.Page
             Session["table"] = dt;
 
             //////////////////////////////COLLETİONPAGER///////////////////////////////////////////////
-            DataTable dt2 = new DataTable();
-
-            dt2 = (DataTable)Session["table"];
-
-            Sayfalama.DataSource = dt2.DefaultView;
+            Sayfalama.DataSource = dt.DefaultView;
             //COLLECTIONPAGER ve Repeater Bağlantısı Gerçekleşiyor.
             Sayfalama.BindToControl = ds;
 
