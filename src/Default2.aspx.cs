@@ -29,10 +29,10 @@ public partial class Default2 : System.Web.UI.Page
             OleDbCommand sorgu2 = new OleDbCommand("SELECT * From kullanicilar WHERE KULLANICIADI = ? AND KULLANICIPAROLA = ?", baglanti);
             sorgu2.Parameters.AddWithValue("@KULLANICIADI", txtAdGir.Text);
             sorgu2.Parameters.AddWithValue("@KULLANICIPAROLA", Convert.ToBase64String(SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(txtParolaGir.Text))));
-            OleDbDataReader soqu = sorgu2.ExecuteReader();
-            if (soqu.Read())
+            OleDbDataReader okuyucu = sorgu2.ExecuteReader();
+            if (okuyucu.Read())
             {
-                soqu.Close();
+                okuyucu.Close();
                 baglanti.Close();
                 OleDbConnection mesajgonder = new OleDbConnection();
                 mesajgonder.ConnectionString = "Provider=Microsoft.Jet.OleDb.4.0; Data Source=" + Server.MapPath("~/veriler/veritabani.mdb;");
@@ -53,7 +53,7 @@ public partial class Default2 : System.Web.UI.Page
             }
             else
             {
-                soqu.Close();
+                okuyucu.Close();
                 baglanti.Close();
                 if (txtAdGir.Text == "")
                 {
